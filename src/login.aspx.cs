@@ -197,7 +197,7 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
         {
             API_Data API_Detail = null;
             {
-                string APIURL = "http://test.api.fireservice.example/app/api/rest/Account/Login?tocken=YOUR_API_TOKEN&username=" + Uri.EscapeDataString(txtUserName.Text) + "&password=" + Uri.EscapeDataString(txtPassword.Text);
+                string APIURL = ConfigurationManager.AppSettings["LoginServiceURL"] + "Account/Login?tocken=YOUR_API_TOKEN&username=" + Uri.EscapeDataString(txtUserName.Text) + "&password=" + Uri.EscapeDataString(txtPassword.Text);
                 System.Net.HttpWebRequest request =
                     (System.Net.HttpWebRequest)System.Net.WebRequest.Create(APIURL);
                 request.Method = "GET";

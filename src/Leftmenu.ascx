@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="Leftmenu" %>
+<a href="Home.aspx">Home</a>

@@ -1,0 +1,6 @@
+/// <summary>
+/// The logged in employee, on the master page
+/// </summary>
+public partial class LogInfo : System.Web.UI.UserControl
+{
+}
