@@ -202,14 +202,16 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
                     (System.Net.HttpWebRequest)System.Net.WebRequest.Create(APIURL);
                 request.Method = "GET";
                 request.ContentType = "application/json";
-                System.Net.WebResponse response = request.GetResponse();
-                System.IO.Stream dataStream = response.GetResponseStream();
-                System.IO.StreamReader reader =
-                    new System.IO.StreamReader(dataStream);
-                string jsonresult = reader.ReadToEnd();
-                dataStream.Dispose();
-                reader.Dispose();
-                API_Detail = Newtonsoft.Json.JsonConvert.DeserializeObject<API_Data>(jsonresult);
+                using (System.Net.WebResponse response = request.GetResponse())
+                {
+                    System.IO.Stream dataStream = response.GetResponseStream();
+                    System.IO.StreamReader reader =
+                        new System.IO.StreamReader(dataStream);
+                    string jsonresult = reader.ReadToEnd();
+                    dataStream.Dispose();
+                    reader.Dispose();
+                    API_Detail = Newtonsoft.Json.JsonConvert.DeserializeObject<API_Data>(jsonresult);
+                }
             }
 
 
@@ -235,7 +237,7 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
                 }
                 else
                 {
-                    MessageBox.Show(Message.MessageType.Error, dr["Msg"].ToString());
+                    MessageBox.Show(Message.MessageType.Error, dr != null ? dr["Msg"].ToString() : "You are not authorised !");
                 }
             }
             else if (API_Detail != null)
@@ -408,7 +410,7 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
                     //Data Found : Send email And Display Message
                     string Subject = "Password Recovery";
                     string UserName = temp["LoginName"].ToString();
-                    string UserPassword = temp["Password"].ToString();
+                    string UserPassword = InformationManager.ResetPassword(UserName);
                     string Body = string.Format("Hi {0},<br /><br />Your password is {1}.<br /><br />Thank You.<br />{2}", UserName, UserPassword, lblCompanyName.Text);
                     try
                     {
@@ -452,7 +454,7 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
                 {
                     //Data Found : Send Message and Display Message
                     string UserName = temp["LoginName"].ToString();
-                    string UserPassword = temp["Password"].ToString();
+                    string UserPassword = InformationManager.ResetPassword(UserName);
                     string Body = string.Format("Hi {0},\r\nYour password is {1}.\r\n\r\nThank You.\r\n{2}", UserName, UserPassword, lblCompanyName.Text);
                     try
                     {

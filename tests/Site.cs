@@ -42,7 +42,7 @@ public sealed class SiteFixture : IDisposable
         Execute("INSERT INTO Company (CompanyID, CompanyName, CompanyLogo) VALUES (@p0, @p1, @p2)", company, "Company " + login, companyLogo);
         Execute("INSERT INTO Office (OfficeID, CompanyID, OfficeCode, OfficeName, IsHeadOffice) VALUES (@p0, @p1, 'HO', 'Head Office', 1)", office, company);
         Execute(@"INSERT INTO Employee (EmployeeID, OfficeID, EmployeeCode, EmployeeName, LoginName, Password, EmailID, MobileNo)
-            VALUES (@p0, @p1, 'E001', @p2, @p2, @p3, @p4, @p5)", Guid.NewGuid().ToString(), office, login, login + "pw", login + "@example.com", mobileNo);
+            VALUES (@p0, @p1, 'E001', @p2, @p2, @p3, @p4, @p5)", Guid.NewGuid().ToString(), office, login, CeaseFireLibrary.InformationManager.HashPassword(login + "pw"), login + "@example.com", mobileNo);
         return login;
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
 
@@ -86,7 +87,12 @@ public class SiteTests : IClassFixture<SiteFixture>
         Assert.Contains("class=\"Error\">This email address does not match in our records !<", page);
         page = browser.Post("ddlRecoveryBy", "Email", "txtEmailID", login + "@example.com", "btnSendPassword", "Send password");
         Assert.Contains("class=\"Success\">Password has been sent to your email address !<", page);
-        Assert.Contains("b'To: " + login + "@example.com'\nb'Subject: Password Recovery'", Outbox("mail.log", "Hi " + login + ",<br /><br />Your password is " + login + "pw."));
+        string mail = Outbox("mail.log", "Hi " + login + ",<br /><br />Your password is ");
+        Assert.Contains("b'To: " + login + "@example.com'\nb'Subject: Password Recovery'", mail);
+        Assert.DoesNotContain(login + "pw", mail);
+        browser.Get("login.aspx");
+        string password = Regex.Match(mail, "Hi " + login + ",<br /><br />Your password is ([^.]+)\\.").Groups[1].Value;
+        Assert.Equal("302 /Home.aspx", browser.Post("txtUserName", login, "txtPassword", password, "btnLogin", "Login"));
     }
 
     [Fact]
@@ -100,7 +106,8 @@ public class SiteTests : IClassFixture<SiteFixture>
         Assert.Contains("class=\"Error\">Invalid mobile no. !<", page);
         page = browser.Post("ddlRecoveryBy", "SMS", "txtMobileNo", mobileNo, "btnSendPassword", "Send password");
         Assert.Contains("class=\"Success\">Message has been sent to your mobile no !<", page);
-        string expected = "To: " + mobileNo + "\nHi " + login + ",\r\nYour password is " + login + "pw.";
+        string expected = "To: " + mobileNo + "\nHi " + login + ",\r\nYour password is ";
         Assert.Contains(expected, Outbox("sms.log", expected));
+        Assert.DoesNotContain(login + "pw", Outbox("sms.log", expected));
     }
 }

@@ -1,6 +1,8 @@
+using System;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.Security.Cryptography;
 
 namespace CeaseFireLibrary
 {
@@ -56,14 +58,58 @@ namespace CeaseFireLibrary
         }
 
         /// <summary>
-        /// Login name and password of the employee with the e-mail address, or else the mobile no.; null when there is none
+        /// Login name of the employee with the e-mail address, or else the mobile no.; null when there is none
         /// </summary>
         public static DataRow GetPassword(string emailId, string mobileNo)
         {
-            DataTable result = GetDataSet(@"SELECT LoginName, Password FROM Employee
+            DataTable result = GetDataSet(@"SELECT LoginName FROM Employee
                 WHERE (@p0 <> '' AND EmailID = @p0) OR (@p0 = '' AND @p1 <> '' AND MobileNo = @p1) LIMIT 1",
                 emailId, mobileNo).Tables[0];
             return result.Rows.Count > 0 ? result.Rows[0] : null;
+        }
+        #endregion
+
+        #region Password
+        /// <summary>
+        /// Gives the employee a new random password, of which only a salted hash is saved; returns the new password
+        /// </summary>
+        public static string ResetPassword(string userName)
+        {
+            string password = Convert.ToBase64String(RandomBytes(9));
+            GetDataSet("UPDATE Employee SET Password = @p1 WHERE LoginName = @p0", userName, HashPassword(password));
+            return password;
+        }
+
+        /// <summary>
+        /// The salted PBKDF2 hash of the password, as Employee.Password holds it
+        /// </summary>
+        public static string HashPassword(string password)
+        {
+            byte[] salt = RandomBytes(16);
+            return Convert.ToBase64String(salt) + ":" + Hash(password, salt);
+        }
+
+        /// <summary>
+        /// Whether the password is the one whose hash Employee.Password holds
+        /// </summary>
+        public static bool VerifyPassword(string password, string savedHash)
+        {
+            string[] parts = savedHash.Split(':');
+            return parts.Length == 2 && Hash(password, Convert.FromBase64String(parts[0])) == parts[1];
+        }
+
+        private static string Hash(string password, byte[] salt)
+        {
+            using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, salt, 10000, HashAlgorithmName.SHA256))
+                return Convert.ToBase64String(pbkdf2.GetBytes(32));
+        }
+
+        private static byte[] RandomBytes(int count)
+        {
+            byte[] bytes = new byte[count];
+            using (RandomNumberGenerator generator = RandomNumberGenerator.Create())
+                generator.GetBytes(bytes);
+            return bytes;
         }
         #endregion
     }

@@ -1,7 +1,7 @@
 // Stand-in for the two outside servers that Back end calls and that can't be reached from here,
 // a small HTTP server on 127.0.0.1:5080:
 // - the sign-in service, GET .../Account/Login?username=...&password=..., which checks the user
-//   against the Employee table of the database file it is given;
+//   against the Employee table of the database file it is given, whose passwords are hashes;
 // - the SMS gateway, GET /SMS/Send?mobileno=...&message=..., which writes each message it accepts,
 //   with its number, to sms.log in the outbox folder it is given.
 // Usage: mono ServiceStandIn.exe <database file> <outbox folder>
@@ -73,7 +73,7 @@ namespace ServiceStandIn
                     object result;
                     if (!reader.Read())
                         result = new { Status = false, Message = "User name is not registered !" };
-                    else if (reader.GetString(0) != password)
+                    else if (!CeaseFireLibrary.InformationManager.VerifyPassword(password, reader.GetString(0)))
                         result = new { Status = false, Message = "Invalid password !" };
                     else
                         result = new
