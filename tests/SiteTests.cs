@@ -107,7 +107,8 @@ public class SiteTests : IClassFixture<SiteFixture>
         page = browser.Post("ddlRecoveryBy", "SMS", "txtMobileNo", mobileNo, "btnSendPassword", "Send password");
         Assert.Contains("class=\"Success\">Message has been sent to your mobile no !<", page);
         string expected = "To: " + mobileNo + "\nHi " + login + ",\r\nYour password is ";
-        Assert.Contains(expected, Outbox("sms.log", expected));
-        Assert.DoesNotContain(login + "pw", Outbox("sms.log", expected));
+        string sms = Outbox("sms.log", expected);
+        Assert.Contains(expected, sms);
+        Assert.DoesNotContain(login + "pw", sms);
     }
 }
