@@ -170,9 +170,9 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
     {
         try
         {
-            if (ConfigurationManager.AppSettings["CompanyName"] != null && !string.IsNullOrEmpty(ConfigurationManager.AppSettings["CompanyName"].ToString()))
+            if (ConfigurationManager.AppSettings["CompanyName"] != null && !string.IsNullOrEmpty(ConfigurationManager.AppSettings["CompanyName"]))
             {
-                lblCompanyName.Text = ConfigurationManager.AppSettings["CompanyName"].ToString();
+                lblCompanyName.Text = ConfigurationManager.AppSettings["CompanyName"];
             }
             else
             {
@@ -340,7 +340,7 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
             string ipAddress = String.Empty;
 
             if (context.Request.ServerVariables["HTTP_X_FORWARDED_FOR"] != null)
-                ipAddress = context.Request.ServerVariables["HTTP_X_FORWARDED_FOR"].ToString();
+                ipAddress = context.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
             else if (!String.IsNullOrWhiteSpace(context.Request.UserHostAddress))
                 ipAddress = context.Request.UserHostAddress;
 
