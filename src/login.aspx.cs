@@ -266,10 +266,10 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
     {
         try
         {
-            DataSet dsTemp = InformationManager.GetSeesionDetail(UserName);
-            if (dsTemp != null && dsTemp.Tables[0].Rows.Count > 0)
+            DataSet dsSessionDetail = InformationManager.GetSeesionDetail(UserName);
+            if (dsSessionDetail != null && dsSessionDetail.Tables[0].Rows.Count > 0)
             {
-                DataRow dr = dsTemp.Tables[0].Rows[0];
+                DataRow dr = dsSessionDetail.Tables[0].Rows[0];
                 SessionManager.CompanyName = dr["CompanyName"].ToString();
                 SessionManager.CompanyLogo = dr["CompanyLogo"].ToString();
                 SessionManager.CompanyAddress = dr["CompanyAddress"].ToString();
@@ -403,13 +403,13 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
                     txtEmailID.Focus();
                     return;
                 }
-                DataRow temp = InformationManager.GetPassword(txtEmailID.Text, string.Empty);
+                DataRow userRow = InformationManager.GetPassword(txtEmailID.Text, string.Empty);
 
-                if (temp != null && temp.ItemArray.Length > 0)
+                if (userRow != null && userRow.ItemArray.Length > 0)
                 {
                     //Data Found : Send email And Display Message
                     string Subject = "Password Recovery";
-                    string UserName = temp["LoginName"].ToString();
+                    string UserName = userRow["LoginName"].ToString();
                     string UserPassword = InformationManager.ResetPassword(UserName);
                     string Body = string.Format("Hi {0},<br /><br />Your password is {1}.<br /><br />Thank You.<br />{2}", UserName, UserPassword, lblCompanyName.Text);
                     try
@@ -449,24 +449,24 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
                     txtMobileNo.Focus();
                     return;
                 }
-                DataRow temp = InformationManager.GetPassword(string.Empty, txtMobileNo.Text);
-                if (temp != null && temp.ItemArray.Length > 0)
+                DataRow userRow = InformationManager.GetPassword(string.Empty, txtMobileNo.Text);
+                if (userRow != null && userRow.ItemArray.Length > 0)
                 {
                     //Data Found : Send Message and Display Message
-                    string UserName = temp["LoginName"].ToString();
+                    string UserName = userRow["LoginName"].ToString();
                     string UserPassword = InformationManager.ResetPassword(UserName);
                     string Body = string.Format("Hi {0},\r\nYour password is {1}.\r\n\r\nThank You.\r\n{2}", UserName, UserPassword, lblCompanyName.Text);
                     try
                     {
-                        string _temp = CeaseFireLibrary.SMSSender.SendSMSOnly(txtMobileNo.Text, Body);
-                        if (_temp.ToUpper() == "SUCCESS")
+                        string smsStatus = CeaseFireLibrary.SMSSender.SendSMSOnly(txtMobileNo.Text, Body);
+                        if (smsStatus.ToUpper() == "SUCCESS")
                         {
                             MessageBox.Show(Message.MessageType.Success, "Message has been sent to your mobile no !");
                             txtMobileNo.Text = string.Empty;
                         }
                         else
                         {
-                            MessageBox.Show(Message.MessageType.Error, _temp);
+                            MessageBox.Show(Message.MessageType.Error, smsStatus);
                             txtMobileNo.Focus();
                         }
                         pnlLogin.Visible = false;
