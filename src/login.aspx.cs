@@ -403,7 +403,7 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
                     txtEmailID.Focus();
                     return;
                 }
-                DataRow userRow = InformationManager.GetPassword(txtEmailID.Text, string.Empty);
+                DataRow userRow = InformationManager.GetLoginName(txtEmailID.Text, string.Empty);
 
                 if (userRow != null && userRow.ItemArray.Length > 0)
                 {
@@ -449,7 +449,7 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
                     txtMobileNo.Focus();
                     return;
                 }
-                DataRow userRow = InformationManager.GetPassword(string.Empty, txtMobileNo.Text);
+                DataRow userRow = InformationManager.GetLoginName(string.Empty, txtMobileNo.Text);
                 if (userRow != null && userRow.ItemArray.Length > 0)
                 {
                     //Data Found : Send Message and Display Message

@@ -60,7 +60,7 @@ namespace CeaseFireLibrary
         /// <summary>
         /// Login name of the employee with the e-mail address, or else the mobile no.; null when there is none
         /// </summary>
-        public static DataRow GetPassword(string emailId, string mobileNo)
+        public static DataRow GetLoginName(string emailId, string mobileNo)
         {
             DataTable result = GetDataSet(@"SELECT LoginName FROM Employee
                 WHERE (@p0 <> '' AND EmailID = @p0) OR (@p0 = '' AND @p1 <> '' AND MobileNo = @p1) LIMIT 1",
