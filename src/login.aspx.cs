@@ -196,22 +196,20 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
         try
         {
             API_Data API_Detail = null;
+            string APIURL = ConfigurationManager.AppSettings["LoginServiceURL"] + "Account/Login?tocken=YOUR_API_TOKEN&username=" + Uri.EscapeDataString(txtUserName.Text) + "&password=" + Uri.EscapeDataString(txtPassword.Text);
+            System.Net.HttpWebRequest request =
+                (System.Net.HttpWebRequest)System.Net.WebRequest.Create(APIURL);
+            request.Method = "GET";
+            request.ContentType = "application/json";
+            using (System.Net.WebResponse response = request.GetResponse())
             {
-                string APIURL = ConfigurationManager.AppSettings["LoginServiceURL"] + "Account/Login?tocken=YOUR_API_TOKEN&username=" + Uri.EscapeDataString(txtUserName.Text) + "&password=" + Uri.EscapeDataString(txtPassword.Text);
-                System.Net.HttpWebRequest request =
-                    (System.Net.HttpWebRequest)System.Net.WebRequest.Create(APIURL);
-                request.Method = "GET";
-                request.ContentType = "application/json";
-                using (System.Net.WebResponse response = request.GetResponse())
-                {
-                    System.IO.Stream dataStream = response.GetResponseStream();
-                    System.IO.StreamReader reader =
-                        new System.IO.StreamReader(dataStream);
-                    string jsonresult = reader.ReadToEnd();
-                    dataStream.Dispose();
-                    reader.Dispose();
-                    API_Detail = Newtonsoft.Json.JsonConvert.DeserializeObject<API_Data>(jsonresult);
-                }
+                System.IO.Stream dataStream = response.GetResponseStream();
+                System.IO.StreamReader reader =
+                    new System.IO.StreamReader(dataStream);
+                string jsonresult = reader.ReadToEnd();
+                dataStream.Dispose();
+                reader.Dispose();
+                API_Detail = Newtonsoft.Json.JsonConvert.DeserializeObject<API_Data>(jsonresult);
             }
 
 
