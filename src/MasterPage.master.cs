@@ -80,7 +80,7 @@ public partial class MasterPage : System.Web.UI.MasterPage
           
             }
         }
-        catch (Exception ex)
+        catch (Exception)
         {
             Response.Redirect("LogIn.aspx");
         }
