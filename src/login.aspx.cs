@@ -170,7 +170,7 @@ public partial class Login : System.Web.UI.Page, System.Web.SessionState.IRequir
     {
         try
         {
-            if (ConfigurationManager.AppSettings["CompanyName"] != null && !string.IsNullOrEmpty(ConfigurationManager.AppSettings["CompanyName"]))
+            if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings["CompanyName"]))
             {
                 lblCompanyName.Text = ConfigurationManager.AppSettings["CompanyName"];
             }
